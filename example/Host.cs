@@ -31,8 +31,9 @@ public static class Host
 		string command = words.Length > 0 ? words[0] : "";
 		double seconds;
 		KeyCode key;
+		string[] click = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
 		if (command == "click" && words.Length > 1)
-			Click(words[1], words.Length > 2 ? line.Substring(line.IndexOf(words[1]) + words[1].Length).Trim() : null);
+			Click(words[1], click.Length > 2 ? click[2].Trim() : null);
 		else if (command == "wait" && words.Length == 2 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
 			Wait(seconds);
 		else if (command == "enter" || command == "exit")
