@@ -31,9 +31,8 @@ public static class Host
 		string command = words.Length > 0 ? words[0] : "";
 		double seconds;
 		KeyCode key;
-		string[] click = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
 		if (command == "click" && words.Length > 1)
-			Click(words[1], click.Length > 2 ? click[2].Trim() : null);
+			Click(line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries));
 		else if (command == "wait" && words.Length == 2 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
 			Wait(seconds);
 		else if (command == "enter" || command == "exit")
@@ -48,9 +47,11 @@ public static class Host
 			Console.WriteLine("unknown command: " + line);
 	}
 
-	/// A UI button: calls the public method on the active script that has it, within a frame.
-	static void Click(string name, string text)
+	/// A UI button (click NAME [TEXT]): calls the public method on the active script that has it,
+	/// within a frame.
+	static void Click(string[] words)
 	{
+		string name = words[1], text = words.Length > 2 ? words[2].Trim() : null;
 		foreach (MonoBehaviour script in Object.FindObjectsOfType<MonoBehaviour>())
 		{
 			MethodInfo method = script.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
