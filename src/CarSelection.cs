@@ -94,6 +94,7 @@ public class CarSelection : MonoBehaviour
             LeftArrow.SetActive(false);
             RightArrow.SetActive(true);
             btnNext.SetActive(true);
+            car_rates.enabled = true;
             car_rates.text = "Free";
         }
         if (Counter == 1)

@@ -47,15 +47,14 @@ public class PlayerDetection : MonoBehaviour
 		if ((Col.transform.parent != null && Col.transform.parent.gameObject.tag == "PlayerAccident") || Col.gameObject.tag == "PlayerAccident")
 		{
 			collisionCounter++;
-			// A hit landing while the sound is still playing stops it instead of restarting it, so
-			// rapid hits toggle the sound.
+			// A hit landing while the sound is still playing restarts it, so every hit is heard.
 			if (!collisionSource.isPlaying)
 			{
 				collisionSource.Play();
 			}
 			else
 			{
-				collisionSource.Stop();
+				collisionSource.Play();
 			}
 		}
 	}

@@ -145,11 +145,10 @@ public class PracticeModeController : MonoBehaviour
 		camreset = GameObject.FindWithTag("camreset");
 		anglecam = GameObject.FindWithTag ("anglecam");
 		backcam = GameObject.FindWithTag("backcam");
-		// At startup anglecam and camreset are left on and the other views are off. This matches
-		// what camAngle and camReset each switch on.
+		// At startup only camreset is on, the same view camReset switches on.
 		camtop.SetActive(false);
 		camnear.SetActive(false);
-		anglecam.SetActive(true);
+		anglecam.SetActive(false);
 		backcam.SetActive (false);
 		camreset.SetActive(true);
 	}

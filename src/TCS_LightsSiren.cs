@@ -57,9 +57,8 @@ public class TCS_LightsSiren : MonoBehaviour {
 		}
 		
 		// Flash light control.
-		if (flashLightsOn) {
-			// With both the siren and the flash on, both blocks write to lightGroup1 in the same
-			// frame, and the flash block runs second.
+		if (flashLightsOn && !sirenOn) {
+			// Only runs with the siren off, since the siren overrides the flash.
 			if (Mathf.Approximately ((int)(Time.time * 20) % 2, 0)) {
 				if (Mathf.Approximately ((int)(Time.time * 20) % 20, 0)) {
 					foreach (Light myLight in lightGroup1) {

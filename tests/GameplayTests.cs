@@ -152,7 +152,7 @@ public class GameplayTests : GameTest
 	}
 
 	[Fact]
-	public void HitsFromAccidentObjectsCountAndToggleTheSound()
+	public void HitsFromAccidentObjectsCountAndEachPlaysTheSound()
 	{
 		Level(1);
 		GameObject player = GameObject.FindWithTag("Player");
@@ -162,7 +162,8 @@ public class GameplayTests : GameTest
 		player.SendMessage("OnCollisionEnter", new Collision(GameObject.Find("zone0")));
 		Assert.Equal(1, PlayerDetection.collisionCounter);
 		Run("hit");
-		Assert.False(Get<AudioSource>("Collision").isPlaying);
+		Assert.True(Get<AudioSource>("Collision").isPlaying);
+		Assert.Equal(2, Said("sound Collision"));
 		GameObject part = new GameObject("part");
 		part.transform.parent = GameObject.Find("obstacle").transform;
 		player.SendMessage("OnCollisionEnter", new Collision(part));
