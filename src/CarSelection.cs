@@ -43,7 +43,7 @@ public class CarSelection : MonoBehaviour
     public Text car_rates;
     public AudioClip click;
 
-    GameObject ausioSource;
+    GameObject audioSource;
 
     int Total;
     int seeAdd;
@@ -55,7 +55,7 @@ public class CarSelection : MonoBehaviour
         // Reset so the screen always opens on the free first car, whatever index was left from an
         // earlier visit.
         Counter = 0;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         if (Counter == 0)
         {
             // Hide every car so only cars[0] is visible at start. Update indexes cars up to 7, so
@@ -258,7 +258,7 @@ public class CarSelection : MonoBehaviour
     /// </summary>
     public void btn_buy()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (Counter == 1 && PlayerPrefs.GetInt("car2") != 1)
         {
             int coins = PlayerPrefs.GetInt("TotalScore");
@@ -397,7 +397,7 @@ public class CarSelection : MonoBehaviour
 
     public void back()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // The ad calls below still run after the scene load is requested.
         Application.LoadLevel("MainMenu");
         AdsManager.Instance.BackPress1();
@@ -406,7 +406,7 @@ public class CarSelection : MonoBehaviour
 
 	public void next()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // storeChecker is a one-shot flag. It is cleared here, so only this press waits and goes
         // to Gameplay, and later presses go to ParkingLevels.
         if (PracticeModeController.storeChecker)
@@ -438,7 +438,7 @@ public class CarSelection : MonoBehaviour
         {
             c.SetActive(false);
         }
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Stops at 0, the first car.
         if (Counter > 0)
         {
@@ -453,7 +453,7 @@ public class CarSelection : MonoBehaviour
         {
             c.SetActive(false);
         }
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (Counter < 8)
         {
             Counter++;
@@ -462,7 +462,7 @@ public class CarSelection : MonoBehaviour
 
     public void buyCoins()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         purchasesPanel.SetActive(true);
     }
     public void backpanel()

@@ -18,7 +18,7 @@ public class ChallangeLevles: MonoBehaviour
     /// Looked up by the name "Click" in Start; every button handler assumes that object exists and
     /// has an AudioSource.
     /// </summary>
-    GameObject ausioSource;
+    GameObject audioSource;
 	public GameObject Loading;
 	public GameObject Buttons;
 
@@ -50,7 +50,7 @@ public class ChallangeLevles: MonoBehaviour
 		// Resets timeScale in case the previous scene left the game paused, since WaitForSeconds
 		// in levelLoad would never finish at a scale of 0.
 		Time.timeScale = 1;
-        ausioSource = GameObject.Find("Click");	
+        audioSource = GameObject.Find("Click");	
 		// Cleared on entry so a number left from an earlier visit is not carried into a new
 		// selection.
 		levelNo = 0;
@@ -86,7 +86,7 @@ public class ChallangeLevles: MonoBehaviour
 		// before the scene change happens.
 		if (Input.GetKey(KeyCode.Escape))
 		{
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);
             Application.LoadLevel("ModeSelection");
         }
 	
@@ -156,7 +156,7 @@ public class ChallangeLevles: MonoBehaviour
 	//Button Functions
 	public void level1()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// The coroutine runs for 3 seconds before loading, so levelNo, set just after it starts,
 		// is in place well before the gameplay scene reads it.
 		Loading.SetActive (true);
@@ -166,7 +166,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level2()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 2;
@@ -174,7 +174,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level3()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 3;
@@ -182,7 +182,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level4()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 4;
@@ -190,7 +190,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level5()
 	{	
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		// Only levels 5, 7 and 9 hide the button panel while loading; the other handlers leave it
 		// visible and clickable.
@@ -201,7 +201,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level6()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 6;
@@ -209,7 +209,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level7()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		Buttons.SetActive (false);
 		StartCoroutine ("levelLoad");
@@ -218,7 +218,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level8()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 8;
@@ -226,7 +226,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level9()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		Buttons.SetActive (false);
 		StartCoroutine ("levelLoad");
@@ -235,7 +235,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level10()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 10;
@@ -245,7 +245,7 @@ public class ChallangeLevles: MonoBehaviour
 
 	public void level11()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 11;
@@ -253,7 +253,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level12()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 12;
@@ -261,7 +261,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level13()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 13;
@@ -269,7 +269,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level14()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 14;
@@ -277,7 +277,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level15()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 15;
@@ -285,7 +285,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level16()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 16;
@@ -294,7 +294,7 @@ public class ChallangeLevles: MonoBehaviour
 
 	public void level17()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 17;
@@ -302,7 +302,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level18()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 18;
@@ -310,7 +310,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level19()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 19;
@@ -318,7 +318,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level20()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 20;
@@ -326,7 +326,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void level21()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Loading.SetActive (true);
 		StartCoroutine ("levelLoad");
 		levelNo = 21;
@@ -334,7 +334,7 @@ public class ChallangeLevles: MonoBehaviour
 	}
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("ModeSelection");
 	}
 	/// <summary>

@@ -11,18 +11,18 @@ public class MainMenu: MonoBehaviour
 	public GameObject exitpanel;
 	public GameObject Loading;
 	public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
 
     // Use this for initialization
     void Start ()
 	{
 		Time.timeScale = 1;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
     }
 
 	public void Play()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
 		
         // Swapping the titles only matters for this frame, because LoadLevel switches scenes once
@@ -41,13 +41,13 @@ public class MainMenu: MonoBehaviour
 	}
 	public void rate()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.multistorey.parking");
 	}
 	public void exit()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Quit is two steps: this opens the confirmation panel and hides the menu buttons, and
         // yes() then quits the app.
         exitpanel.SetActive (true);
@@ -56,19 +56,19 @@ public class MainMenu: MonoBehaviour
 	}
 	public void yes()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Application.Quit does nothing in the editor.
         Application.Quit ();
 	}
 	public void no()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         exitpanel.SetActive (false);
 		buttons.SetActive (true);
 	}
 	public void more()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.OpenURL ("https://play.google.com/store/apps/developer?id=Example+Studio");
 	}
 	public void Download()

@@ -13,7 +13,7 @@ public class PracticeLevels : MonoBehaviour
     /// </summary>
     public static int levelNo = 0;
 	public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     
 	public GameObject Loading;
 	public GameObject Buttons;
@@ -50,7 +50,7 @@ public class PracticeLevels : MonoBehaviour
 		// Resets timeScale so the load delays in this scene actually count down after a paused
 		// scene.
 		Time.timeScale = 1;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         levelNo = 0;
 	
 		//Level Symbols Find
@@ -166,7 +166,7 @@ public class PracticeLevels : MonoBehaviour
 	//Button Functions
 	public void level1()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // levelNo is set right after the coroutine starts; the 2.5 second wait means it is in
         // place before the gameplay scene loads.
         Loading.SetActive (true);
@@ -176,7 +176,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level2()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 2;
@@ -184,7 +184,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level3()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 3;
@@ -192,7 +192,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level4()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 4;
@@ -200,7 +200,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level5()
 	{	
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         // Only levels 5, 7 and 9 hide the button panel here, so other levels can still be clicked
         // while loading.
@@ -211,7 +211,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level6()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 6;
@@ -219,7 +219,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level7()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         Buttons.SetActive (false);
         StartCoroutine ("levelLoad");
@@ -228,7 +228,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level8()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 8;
@@ -236,7 +236,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level9()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         Buttons.SetActive (false);
         StartCoroutine ("levelLoad");
@@ -245,7 +245,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level10()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 10;
@@ -255,7 +255,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level11()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 11;
@@ -263,7 +263,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level12()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 12;
@@ -271,7 +271,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level13()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 13;
@@ -279,7 +279,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level14()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 14;
@@ -287,7 +287,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level15()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 15;
@@ -295,7 +295,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level16()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 16;
@@ -304,7 +304,7 @@ public class PracticeLevels : MonoBehaviour
 
 	public void level17()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 17;
@@ -312,7 +312,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level18()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 18;
@@ -320,7 +320,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level19()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 19;
@@ -328,7 +328,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level20()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 20;
@@ -336,7 +336,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level21()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 21;
@@ -344,7 +344,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level22()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 22;
@@ -352,7 +352,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level23()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 23;
@@ -360,7 +360,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level24()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 24;
@@ -368,7 +368,7 @@ public class PracticeLevels : MonoBehaviour
 	}
 	public void level25()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive (true);
         StartCoroutine ("levelLoad");
         levelNo = 25;
@@ -385,7 +385,7 @@ public class PracticeLevels : MonoBehaviour
 	}  
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Loading.SetActive(true);
         // Delays leaving the screen by 3 seconds so the loading panel and the back press ad call
         // in the next line have time to appear.

@@ -25,7 +25,7 @@ public class PracticeModeController : MonoBehaviour
 	Rigidbody playerRigid;
 	bool check;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 	public static bool storeChecker = false;
 	bool adBool = true;
 	[SpaceAttribute(3f)]
@@ -169,7 +169,7 @@ public class PracticeModeController : MonoBehaviour
 		loading.SetActive (false);
 		parkImgBg.SetActive(false);
 		playerRigid = GameObject.FindWithTag ("Player").GetComponent<Rigidbody>();
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 
 		// The running coin total is read once at start, so the award below adds to the total as it
 		// stood when the level loaded.
@@ -548,7 +548,7 @@ public class PracticeModeController : MonoBehaviour
 
 	public void pause()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		pasuePanel.SetActive (true);
 		myButtons.SetActive(false);
 		rccButtons.SetActive(false);
@@ -561,7 +561,7 @@ public class PracticeModeController : MonoBehaviour
 
 	public void restart()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);				
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);				
 		parkImgBg.SetActive(false);
 		// LoadLevel only takes effect at the end of the frame, so the loading overlay below still
 		// appears.
@@ -571,7 +571,7 @@ public class PracticeModeController : MonoBehaviour
 
 	public void resume()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Time.timeScale = 1f;
 		pasuePanel.SetActive (false);
 		myButtons.SetActive(true);
@@ -583,7 +583,7 @@ public class PracticeModeController : MonoBehaviour
 
 	public void next()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		// levelNo is a static value, so it survives the reload and the reloaded scene's Start sees
 		// the increased number. After level 25, play returns to the level list.
 		if (PracticeLevels.levelNo < 25) {				
@@ -598,20 +598,20 @@ public class PracticeModeController : MonoBehaviour
 
 	public void levels()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Application.LoadLevel ("ParkingLevels");
 	}
 
 	public void home()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Application.LoadLevel (0);
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
 	}
 
 	public void store()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Application.LoadLevel ("shop"); 
 		loading.SetActive (true);
 		// This is a static flag read elsewhere. Start clears it whenever a practice scene loads.
@@ -621,7 +621,7 @@ public class PracticeModeController : MonoBehaviour
 
 	public void rate()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.app");
 	}
 
