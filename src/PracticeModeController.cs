@@ -28,14 +28,14 @@ public class PracticeModeController : MonoBehaviour
 	GameObject audioSource;
 	public static bool storeChecker = false;
 	bool adBool = true;
-	[SpaceAttribute(3f)]
-	[HeaderAttribute("Scror")]
+	[Space(3f)]
+	[Header("Score")]
 	int totalRewardCoins;
 	public Text LevelScore;
 	public Text collisionTxt;
-	int prefabScorer;
+	int totalScore;
 
-	bool scroerBool = true; 
+	bool scoreBool = true; 
 	 
 
 
@@ -173,7 +173,7 @@ public class PracticeModeController : MonoBehaviour
 
 		// The running coin total is read once at start, so the award below adds to the total as it
 		// stood when the level loaded.
-		prefabScorer = PlayerPrefs.GetInt("TotalScore");
+		totalScore = PlayerPrefs.GetInt("TotalScore");
 	
 		// Each level sets a fixed spawn position and a yaw, then switches on its own obstacle set.
 		// A levelNo outside 1..25 places no car and switches on no level. Only y comes from the
@@ -399,7 +399,7 @@ public class PracticeModeController : MonoBehaviour
 	void Update () 
 	{
 		collisionTxt.text = PlayerDetection.collisionCounter.ToString();
-		// This completion block runs on every frame once the meter is full. adBool and scroerBool
+		// This completion block runs on every frame once the meter is full. adBool and scoreBool
 		// make sure the ad and the 300-coin award happen only once per load.
 		if(parkImg.fillAmount >= 1f)
 		{
@@ -418,12 +418,12 @@ public class PracticeModeController : MonoBehaviour
 				adBool = false;
 			}
 
-			if (scroerBool) {
+			if (scoreBool) {
 				totalRewardCoins = 300;
-				LevelScore.text = string.Empty + totalRewardCoins.ToString ();
-				prefabScorer = prefabScorer + totalRewardCoins;
-				PlayerPrefs.SetInt ("TotalScore", prefabScorer);
-				scroerBool = false;
+				LevelScore.text = totalRewardCoins.ToString ();
+				totalScore = totalScore + totalRewardCoins;
+				PlayerPrefs.SetInt ("TotalScore", totalScore);
+				scoreBool = false;
 			}
 			// timeScale is set to 0.01 rather than 0, so Update and the UI keep running while
 			// physics is effectively frozen.
