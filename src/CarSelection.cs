@@ -269,9 +269,9 @@ public class CarSelection : MonoBehaviour
                 PlayerPrefs.SetInt("TotalScore", coins);
                 // Once this key is set, Update switches to the unlocked layout on the next frame.
                 PlayerPrefs.SetInt("car2", 1);
-                // The coroutine is started by its name, so renaming my_method or unable_purchase
-                // breaks these calls without a compile error.
-                StartCoroutine("my_method");
+                // The coroutine is started by its name, so renaming purchase_success or
+                // unable_purchase breaks these calls without a compile error.
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -281,13 +281,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 2 && PlayerPrefs.GetInt("car3") != 1)
         {
-            int coins1 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 1500)
             {
-                coins1 -= 1500;
-                PlayerPrefs.SetInt("TotalScore", coins1);
+                coins -= 1500;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car3", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -297,13 +297,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 3 && PlayerPrefs.GetInt("car4") != 1)
         {
-            int coins2 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 2000)
             {
-                coins2 -= 2000;
-                PlayerPrefs.SetInt("TotalScore", coins2);
+                coins -= 2000;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car4", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -313,13 +313,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 4 && PlayerPrefs.GetInt("car5") != 1)
         {
-            int coins3 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 2500)
             {
-                coins3 -= 2500;
-                PlayerPrefs.SetInt("TotalScore", coins3);
+                coins -= 2500;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car5", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -329,13 +329,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 5 && PlayerPrefs.GetInt("car6") != 1)
         {
-            int coins4 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 3000)
             {
-                coins4 -= 3000;
-                PlayerPrefs.SetInt("TotalScore", coins4);
+                coins -= 3000;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car6", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -345,13 +345,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 6 && PlayerPrefs.GetInt("car7") != 1)
         {
-            int coins5 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 4000)
             {
-                coins5 -= 4000;
-                PlayerPrefs.SetInt("TotalScore", coins5);
+                coins -= 4000;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car7", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -361,13 +361,13 @@ public class CarSelection : MonoBehaviour
         }
         if (Counter == 7 && PlayerPrefs.GetInt("car8") != 1)
         {
-            int coins6 = PlayerPrefs.GetInt("TotalScore");
+            int coins = PlayerPrefs.GetInt("TotalScore");
             if (PlayerPrefs.GetInt("TotalScore") >= 5000)
             {
-                coins6 -= 5000;
-                PlayerPrefs.SetInt("TotalScore", coins6);
+                coins -= 5000;
+                PlayerPrefs.SetInt("TotalScore", coins);
                 PlayerPrefs.SetInt("car8", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("purchase_success");
             }
             else
             {
@@ -377,7 +377,7 @@ public class CarSelection : MonoBehaviour
         }
     }
 
-    IEnumerator my_method()
+    IEnumerator purchase_success()
     {
         purchasesccessfully.SetActive(true);
         // The success message stays for 2 seconds. Update has already hidden buy once the car key
